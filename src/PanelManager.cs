@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class PanelManager : MonoBehaviour {
+	public PanelManager () {
+		
+	}
+		
+	void Awake () {
+		
+		int index = 0;
+		for (int i = 0; i < transform.parent.childCount; i++) {
+			if (transform == transform.parent.GetChild(i)) {
+				index = i;
+				break;
+			}
+		}
+		
+		// First level of this panel: sibling index times the first sibling's child count, e.g. 2 ×
+		// 5 = 10.
+		int currLevel = index * transform.parent.GetChild(0).childCount;
+		
+		
+		for (int i = 0; i < transform.childCount; i++) {
+			
+			
+		}
+	}
+}
