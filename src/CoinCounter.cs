@@ -21,7 +21,7 @@ public class CoinCounter : MonoBehaviour
 			Rate2Time = 45;
 			Rate3Time = 30;
 		} else if (LevelManager.CurruntLevel == 3) {
-			Rate2Time = 75;
+			Rate2Time = 70;
 			Rate3Time = 50;
 		} else if (LevelManager.CurruntLevel == 4) {
 			Rate2Time = 80;

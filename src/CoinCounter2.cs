@@ -58,7 +58,7 @@ public class CoinCounter2 : MonoBehaviour
 
             if (no != 0)
             {
-                CoinManager.AddCoins(no * 100);
+                CoinManager.AddCoins(100);
             }
             StartCoroutine("wait2");
 

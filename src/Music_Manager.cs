@@ -28,7 +28,7 @@ public class Music_Manager : MonoBehaviour {
 			SoundOff();
 		else SoundOn();
 		LoadSound();
-		Sounds.Tap();
+		FindObjectOfType<SoundNew>().PlayTapSound();
 		print (PlayerPrefs.GetInt("Music"));
 	}
 	
