@@ -99,7 +99,8 @@ public static class Scenes
         Add<Buttons_Event>("SaveMe", Add<Animator>("RespawnObject").transform).gameObject.SetActive(false);
     }
 
-    static GameObject Trigger<T>(string name, string tag, float x) where T : Collider, new()
+    /// <summary>A trigger of the given shape, at x on the course.</summary>
+    public static GameObject Trigger<T>(string name, string tag, float x) where T : Collider, new()
     {
         GameObject g = Make(name, null, tag);
         g.transform.position = new Vector3(x, 0, 0);

@@ -5,14 +5,6 @@ using static UnityEngine.EngineHost;
 
 public class PropTests : GameTest
 {
-    static GameObject Trigger(string name, float x, string tag = "Untagged")
-    {
-        GameObject g = Make(name, null, tag);
-        g.transform.position = new Vector3(x, 0, 0);
-        g.AddComponent<BoxCollider>().isTrigger = true;
-        return g;
-    }
-
     static GameObject Car()
     {
         GameObject car = Make("Car", null, "Player");
@@ -69,10 +61,8 @@ public class PropTests : GameTest
     {
         GameObject car = Car();
         car.AddComponent<collision_control>();
-        GameObject crate = Trigger("Crate", 0, "breakable");
-        GameObject tree = Make("Tree", null, "tree");
-        tree.AddComponent<CapsuleCollider>().isTrigger = true;
-        tree.transform.position = new Vector3(0, 0, 0.5f);
+        GameObject crate = Trigger<BoxCollider>("Crate", "breakable", 0);
+        GameObject tree = Trigger<CapsuleCollider>("Tree", "tree", 0);
         AudioSource crash = Add<AudioSource>("TreeSound");
         Time.timeScale = 0.5f;
         Run(0.1f);
@@ -87,7 +77,7 @@ public class PropTests : GameTest
     [Fact]
     public void CheckpointKeepsThePoseAndSwitchesOff()
     {
-        GameObject point = Trigger("Checkpoint", 4);
+        GameObject point = Trigger<BoxCollider>("Checkpoint", "Untagged", 4);
         point.AddComponent<checkpoint>();
         ParticleSystem sparks = Add<ParticleSystem>("Sparks", point.transform);
         GameObject car = Car();
@@ -103,9 +93,9 @@ public class PropTests : GameTest
     {
         Add<CoinManager>("CoinManager");
         Add<car_speed_monitor>("Monitor");
-        Trigger("Ramp", 10).AddComponent<not_slowdown>();
-        Trigger("Drop", 20).AddComponent<player_drop_control>();
-        Trigger("Goal", 30).AddComponent<destination>();
+        Trigger<BoxCollider>("Ramp", "Untagged", 10).AddComponent<not_slowdown>();
+        Trigger<BoxCollider>("Drop", "Untagged", 20).AddComponent<player_drop_control>();
+        Trigger<BoxCollider>("Goal", "Untagged", 30).AddComponent<destination>();
         GameObject car = Car();
         Animator driver = Add<Animator>("player", car.transform);
         Step();
@@ -174,7 +164,7 @@ public class PropTests : GameTest
         probe.wheels = new[] { Make("Wheel", probe.transform).transform };
         probe.wheels[0].localPosition = new Vector3(5, 0, 0);
         Make("Ground").AddComponent<BoxCollider>().transform.position = new Vector3(0, -0.6f, 0);
-        Trigger("Water", 5).transform.position = new Vector3(5, -0.6f, 0);
+        Trigger<BoxCollider>("Water", "Untagged", 5).transform.position = new Vector3(5, -0.6f, 0);
         Run(4.1f);
         Assert.Equal((true, false), (probe.cast_center(), probe.wheel1(probe.wheels[0])));
         probe.transform.eulerAngles = new Vector3(0, 0, 180);
