@@ -6,7 +6,8 @@ public class Pause : MonoBehaviour {
 	public bool paused = false;
 	public Animator animator;
 	public Rigidbody2D body;
-	public Vector2 velocity,position,angles;
+	public Vector2 velocity;
+	public Vector3 position,angles;
     
 	/// <summary>
 	/// Saved on pause and put back on resume so FreezeAll does not stay on.
@@ -21,8 +22,8 @@ public class Pause : MonoBehaviour {
 	void Start () {
 		animator=GetComponent<Animator>();
 		body=GetComponent<Rigidbody2D>();
-		position = (Vector2)gameObject.transform.position;
-		angles = (Vector2)gameObject.transform.eulerAngles;
+		position = gameObject.transform.position;
+		angles = gameObject.transform.eulerAngles;
 	}
 	
 	// Update is called once per frame
@@ -46,12 +47,12 @@ public class Pause : MonoBehaviour {
 				constraints=body.constraints;
 				body.constraints = RigidbodyConstraints2D.FreezeAll;
 			}
-			position = (Vector2)gameObject.transform.position;
-			angles = (Vector2)gameObject.transform.eulerAngles;
+			position = gameObject.transform.position;
+			angles = gameObject.transform.eulerAngles;
 		} else {
 			// While paused, pins the object to the saved pose every frame.
-			gameObject.transform.position = (Vector3)position;
-			gameObject.transform.eulerAngles = (Vector3)angles;
+			gameObject.transform.position = position;
+			gameObject.transform.eulerAngles = angles;
 		}
 	}
 }

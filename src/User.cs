@@ -160,6 +160,7 @@ public class User : MonoBehaviour {
 		// any level.
 		if ((LevelManager.CurruntLevel >= 4 && CoinCounter.isSave == 1) || CoinCounter.isSave == 2) {
 
+			Buttons_Event.saveMe = false;
 			GameObject.Find ("RespawnObject").transform.GetChild (0).gameObject.SetActive (true);
 			if (PlayerPrefs.GetInt ("Music") == 0)
 				GameObject.Find ("RespawnSound").GetComponent<AudioSource> ().Play ();
@@ -192,6 +193,7 @@ public class User : MonoBehaviour {
 
 			GameObject.Find ("GameOver_Canvas").GetComponent<Canvas> ().enabled = true;
 			FindObjectOfType<Timer> ().enabled = false;
+			GameState.Pause ();
 			if (PlayerPrefs.GetInt ("Music") == 0)
 				GameObject.Find ("GameoverSound").GetComponent<AudioSource> ().Play ();
 			Buttons_Event.saveMe = false;

@@ -143,7 +143,12 @@ public class LevelTests : GameTest
         Run(2.1f);
         Assert.Equal((offered, !offered, offered), (GameObject.Find("SaveMe") != null, Shows("GameOver_Canvas"), GameState.isPlaying()));
         Run(4.5f);
-        Assert.Equal((true, false), (Shows("GameOver_Canvas"), FindObjectOfType<Timer>().enabled));
+        Assert.Equal((true, false, false), (Shows("GameOver_Canvas"), FindObjectOfType<Timer>().enabled, GameState.isPlaying()));
+        // Retry: the new level's timer waits for Ok.
+        Register("Level" + level, Level);
+        FindObjectOfType<ChangeLevel>().LoadLevel("Level" + level);
+        Run(2);
+        Assert.Equal("00:00", FindObjectOfType<Timer>().timerText.text);
     }
 
     [Fact]
@@ -164,6 +169,12 @@ public class LevelTests : GameTest
         Assert.Equal((7f, 40f, 90), (timer.maxtime, Car.position.x, Mathf.RoundToInt(Car.eulerAngles.y)));
         Run(5);
         Assert.Equal((false, null), (Shows("GameOver_Canvas"), GameObject.Find("SaveMe")));
+        // A second failure that is not accepted ends in the game over.
+        FindObjectOfType<User>().ShowGameOver();
+        Run(2.1f);
+        Assert.NotNull(GameObject.Find("SaveMe"));
+        Run(4.5f);
+        Assert.Equal((true, false, false), (Shows("GameOver_Canvas"), timer.enabled, GameState.isPlaying()));
     }
 
     [Fact]
@@ -198,14 +209,14 @@ public class LevelTests : GameTest
         Rigidbody2D body = animator.gameObject.AddComponent<Rigidbody2D>();
         body.velocity = new Vector2(3, 0);
         animator.gameObject.AddComponent<Pause>();
-        animator.transform.position = new Vector3(1, 2, 0);
+        (animator.transform.position, animator.transform.eulerAngles) = (new Vector3(1, 2, -2), new Vector3(0, 0, 35));
         Step();
         Assert.Equal((false, RigidbodyConstraints2D.FreezeAll), (animator.enabled, body.constraints));
-        animator.transform.position = new Vector3(5, 5, 0);
+        (animator.transform.position, animator.transform.eulerAngles) = (new Vector3(5, 5, 0), Vector3.zero);
         Step();
-        Assert.Equal(new Vector3(1, 2, 0), animator.transform.position);
         GameState.Play();
         Step();
+        Assert.Equal((new Vector3(1, 2, -2), 35), (animator.transform.position, Mathf.RoundToInt(animator.transform.eulerAngles.z)));
         Assert.Equal((true, RigidbodyConstraints2D.None, 3f), (animator.enabled, body.constraints, body.velocity.x));
     }
 }
