@@ -17,21 +17,29 @@ public static class Scenes
         return Make(name, parent, tag).AddComponent<T>();
     }
 
-    /// <summary>The level select: a button for each of levels 1 to 15, the loading screen and Back.</summary>
+    /// <summary>
+    /// The level select: three panels of five level buttons, which PanelManager numbers 1 to 15,
+    /// the loading screen and Back.
+    /// </summary>
     public static void LevelSelect()
     {
         Add<Back>("Back");
         LoadManager loader = Add<LoadManager>("Loading");
         loader.gameObject.AddComponent<Canvas>().enabled = false;
         loader.img = Make("Bar", loader.transform).transform;
-        for (int level = 1; level <= 15; level++)
+        Transform panels = Make("Panels").transform;
+        for (int panel = 0; panel < 3; panel++)
         {
-            GameObject button = Make("Level" + level);
-            button.AddComponent<LevelManager>();
-            // The lock (3), the open mark (4) and child 10 show, the stars (5 to 9) hide, until
-            // LevelManager.Start sets the state.
-            for (int i = 0; i <= 10; i++) Make("" + i, button.transform).SetActive(i < 5 || i == 10);
-            button.transform.GetChild(2).gameObject.AddComponent<Text>().text = "" + level;
+            Transform buttons = Add<PanelManager>("Panel" + panel, panels).transform;
+            for (int b = 0; b < 5; b++)
+            {
+                GameObject button = Make("Button" + b, buttons);
+                button.AddComponent<LevelManager>();
+                // The lock (3), the open mark (4) and child 10 show, the stars (5 to 9) hide, until
+                // LevelManager.Start sets the state.
+                for (int i = 0; i <= 10; i++) Make("" + i, button.transform).SetActive(i < 5 || i == 10);
+                button.transform.GetChild(2).gameObject.AddComponent<Text>();
+            }
         }
     }
 

@@ -68,9 +68,10 @@ public class LevelManager : MonoBehaviour {
 	
 	public static void SetRate(int rate) {
 		int current = GetRate();
-		// Only a better result counts; stars added equal the gain, e.g. 2 to 4 adds 2.
+		// Only a better result counts; stars added equal the gain, e.g. 2 to 4 adds 2. A level still
+		// at state 0 (reached by Next, not shown on the level select) counts as state 1.
 		if (rate > current) {
-			AddStar(rate - current);
+			AddStar(rate - (current == 0 ? 1 : current));
 			SaveRate(rate);
 		}
 	}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class PanelManager : MonoBehaviour {
 	public PanelManager () {
@@ -21,8 +22,8 @@ public class PanelManager : MonoBehaviour {
 		
 		
 		for (int i = 0; i < transform.childCount; i++) {
-			
-			
+			// Child 2 of each button holds the level number that LevelManager reads.
+			transform.GetChild(i).GetChild(2).GetComponent<Text>().text = "" + (currLevel + i + 1);
 		}
 	}
 }

@@ -13,9 +13,9 @@ public class LevelSelectTests : GameTest
         LevelManager.setReachable(2);
         PlayerPrefs.SetInt("Level01", 3);
         LevelSelect();
-        Add<PanelManager>("Panel", Make("Panels").transform);
         Step();
         LevelManager[] buttons = FindObjectsOfType<LevelManager>();
+        Assert.Equal(Enumerable.Range(1, 15).Select(n => "" + n), buttons.Select(b => b.label.text));
         Assert.Equal(new[] { "2 stars", "open", "locked" }, buttons.Take(3).Select(State));
         buttons[2].LoadLevel();
         Assert.False(FindObjectOfType<LoadManager>().isLoading);
@@ -64,8 +64,8 @@ public class LevelSelectTests : GameTest
         LevelManager.Upgrade();
         Assert.Equal(2, LevelManager.reachableLevel());
 
+        // Next reaches level 2 with its state still 0.
         LevelManager.Next();
-        PlayerPrefs.SetInt("Level02", 1);
         LevelManager.SetRate(4);
         Assert.Equal((2, 5, 5), (LevelManager.CurruntLevel, LevelManager.CollectedStars(), PlayerPrefs.GetInt("Collection")));
 
