@@ -46,8 +46,8 @@ public class Critical : MonoBehaviour
                 if (!active)
                 {
                     active = true;
-                    // RespawnActive checks active again, so a contact that ended in the meantime
-                    // shows nothing.
+                    // A contact that ends in the meantime cancels this call, so only four seconds
+                    // of unbroken contact show the button.
                     Invoke("RespawnActive", 4);
                 }
             }
@@ -56,6 +56,7 @@ public class Critical : MonoBehaviour
                 if (active)
                 {
                     active = false;
+                    CancelInvoke("RespawnActive");
                     buttonRespawn.SetActive(false);
 
 

@@ -163,6 +163,12 @@ namespace UnityEngine
             EngineHost.invokes.Add((this, methodName, EngineHost.time + time));
         }
 
+        /// <summary>Drops this behaviour's pending calls of the named method.</summary>
+        public void CancelInvoke(string methodName)
+        {
+            EngineHost.invokes.RemoveAll(call => call.owner == this && call.method == methodName);
+        }
+
         public static void print(object message) { Console.WriteLine(message); }
     }
 
