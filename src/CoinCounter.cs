@@ -143,7 +143,7 @@ public class CoinCounter : MonoBehaviour
 
 	}
 
-	System.Collections.IEnumerator LevelComplete(){
+	IEnumerator LevelComplete(){
 
 		yield return new WaitForSeconds(1);
 		// After the 1 s delay the car is frozen in place before the game pauses.

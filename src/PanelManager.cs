@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class PanelManager : MonoBehaviour {
-	public PanelManager () {
-		
-	}
 		
 	void Awake () {
 		

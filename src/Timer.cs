@@ -24,15 +24,13 @@ public class Timer : MonoBehaviour
 
     string ToTime(float f)
     {
-        string s = string.Empty;
         int i = (int)f;
 
         // The fraction is truncated. For example, 125.7 s shows as "02:05".
         int m = i / 60;
         i = i % 60;
 
-        s = m.ToString().PadLeft(2, '0') + ":" + i.ToString().PadLeft(2, '0');
-        return s;
+        return m.ToString().PadLeft(2, '0') + ":" + i.ToString().PadLeft(2, '0');
     }
 
     // Update is called once per frame
