@@ -31,9 +31,9 @@ public class Draw : MonoBehaviour
                     if (item.childCount > 0)
                     {
                         Vector3 p = item.position;
-                        GameObject gameObject = GameObject.Instantiate(sprite, lr);
+                        GameObject marker = GameObject.Instantiate(sprite, lr);
                         // World x and z become local x and y on the map.
-                        gameObject.transform.localPosition = new Vector3(p.x, p.z, 0);
+                        marker.transform.localPosition = new Vector3(p.x, p.z, 0);
 
                     }
 
