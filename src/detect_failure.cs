@@ -35,7 +35,7 @@ public class detect_failure : MonoBehaviour {
 	}
 
 
-	public bool wheel1(Transform wheel){
+	public bool cast_wheel(Transform wheel){
 		
 		if(Physics.Raycast(wheel.position,this.transform.TransformDirection(Vector3.down),0.2f,1,QueryTriggerInteraction.Ignore))
 		{
@@ -57,7 +57,7 @@ public class detect_failure : MonoBehaviour {
 		int g=0;
 		 for(int i=0;i<wheels.Length;i++)
 		{
-			if(wheel1(wheels[i]))
+			if(cast_wheel(wheels[i]))
 			{
 				g=g+1;
 			}

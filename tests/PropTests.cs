@@ -166,7 +166,7 @@ public class PropTests : GameTest
         Make("Ground").AddComponent<BoxCollider>().transform.position = new Vector3(0, -0.6f, 0);
         Trigger<BoxCollider>("Water", "Untagged", 5).transform.position = new Vector3(5, -0.6f, 0);
         Run(4.1f);
-        Assert.Equal((true, false), (probe.cast_center(), probe.wheel1(probe.wheels[0])));
+        Assert.Equal((true, false), (probe.cast_center(), probe.cast_wheel(probe.wheels[0])));
         probe.transform.eulerAngles = new Vector3(0, 0, 180);
         Assert.False(probe.cast_center());
     }
