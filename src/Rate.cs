@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Rate : MonoBehaviour {
 	public static int count = 0;
-	public static int axel = 0;
+	public static int shown = 0;
 	static Rate me;
 	bool active;
 	// Use this for initialization
@@ -22,8 +22,8 @@ public class Rate : MonoBehaviour {
 		if (PlayerPrefs.GetInt("feedback") == 0 && count == 3) {
 			transform.GetComponent<Animator>().SetTrigger("show");
 			active = true;
-			axel++;
-			count = -axel;
+			shown++;
+			count = -shown;
 		} else { cancel(); }
 	}
 
